@@ -1,0 +1,38 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// One class: the tests share the stand-in's scene.
+public class JobTests {
+	[Fact]
+	public void BriefOfTheLevelIsTypedLetterByLetterWithItsSound() {
+		followhorse follow = Program.Layout("Level3", 1, "Tower");
+		AudioSource sound = follow.GetComponent<AudioSource>();
+		MonoBehaviour.Play(1.2f);
+		Assert.StartsWith("Drive", follow.breff.text);
+		Assert.NotEqual("Drive above 165 km/h", follow.breff.text);
+		Assert.True(sound.isPlaying);
+		MonoBehaviour.Play(2);
+		Assert.Equal("Drive above 165 km/h", follow.breff.text);
+		Assert.False(sound.isPlaying);
+		Assert.Equal(1, PlayerPrefs.GetInt("TargetsRemaining"));
+	}
+
+	[Fact]
+	public void ChosenVehicleAloneIsSwitchedOn() {
+		followhorse follow = Program.Layout("Level3", 2, "Tower");
+		MonoBehaviour.Play(0.1f);
+		Assert.Equal(new[] { false, true, false, false }, follow.Bikes.Select(bike => bike.gameObject.activeSelf));
+		follow = Program.Layout("Level3", 0, "Tower");
+		MonoBehaviour.Play(0.1f);
+		Assert.DoesNotContain(follow.Bikes, bike => bike.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void MovesOnToTheLastTargetWithItsBrief() {
+		followhorse follow = Program.Layout("Level1", 1, "Tower", "Bridge", "Bank");
+		MonoBehaviour.Play(3);
+		Assert.Equal("Bank", follow.target.name);
+		Assert.Equal("Destory your enemy named  :  Bank", follow.breff.text);
+	}
+}
