@@ -35,4 +35,14 @@ public class JobTests {
 		Assert.Equal("Bank", follow.target.name);
 		Assert.Equal("Destory your enemy named  :  Bank", follow.breff.text);
 	}
+
+	[Fact]
+	public void SkippingShowsTheWholeBriefAtOnce() {
+		followhorse follow = Program.Layout("Level1", 1, "Tower");
+		MonoBehaviour.Play(1.2f);
+		follow.skipme();
+		MonoBehaviour.Play(0.2f);
+		Assert.Equal("Meet your BOSS under the bridge ASAP", follow.breff.text);
+		Assert.False(follow.GetComponent<AudioSource>().isPlaying);
+	}
 }

@@ -114,7 +114,9 @@ public GameObject [] fighter;
 	}//printBrief
 	public void skipme(){
 		
-		
+		CancelInvoke();
+		breff.text = brief;
+		GetComponent<AudioSource>().Stop();
 		
 	}	
 	
