@@ -1,11 +1,11 @@
-// Does the host's part of Unity. Usage: example LEVEL VEHICLE TARGET...
+// Does the host's part of Unity: the player reaches each target in turn.
 using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public static class Program {
-	// Loads the level and lays out its scene as the game's is.
+	// Loads the level and lays out its scene.
 	public static followhorse Layout(string level, int vehicle, params string[] targets) {
 		SceneManager.LoadScene(level);
 		PlayerPrefs.SetInt("Vehicle", vehicle);
@@ -25,7 +25,10 @@ public static class Program {
 
 	static void Main(string[] args) {
 		followhorse follow = Layout(args[0], int.Parse(args[1]), args.Skip(2).ToArray());
-		MonoBehaviour.Play(3);
+		for (int i = 2; i < args.Length; i++) {
+			MonoBehaviour.Play(3);
+			PlayerPrefs.SetInt("dest", 1);
+		}
 		Console.WriteLine(follow.breff.text);
 		Console.WriteLine("Bike: " + string.Join(" ", follow.Bikes.Where(bike => bike.gameObject.activeSelf).Select(bike => bike.name)));
 		Console.WriteLine("TargetsRemaining: " + PlayerPrefs.GetInt("TargetsRemaining"));

@@ -66,7 +66,6 @@ namespace UnityEngine {
 			public double due, rate;
 		}
 
-		// Plays the scene for that game time, a fixed step a frame.
 		public static void Play(float seconds) {
 			for (double end = time + seconds; time < end; time += 0.02) {
 				foreach (MonoBehaviour behaviour in behaviours.ToArray())

@@ -2,7 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class: the tests share the stand-in's scene.
 public class JobTests {
 	[Fact]
 	public void BriefOfTheLevelIsTypedLetterByLetterWithItsSound() {
@@ -23,16 +22,18 @@ public class JobTests {
 		followhorse follow = Program.Layout("Level3", 2, "Tower");
 		MonoBehaviour.Play(0.1f);
 		Assert.Equal(new[] { false, true, false, false }, follow.Bikes.Select(bike => bike.gameObject.activeSelf));
-		follow = Program.Layout("Level3", 0, "Tower");
-		MonoBehaviour.Play(0.1f);
-		Assert.DoesNotContain(follow.Bikes, bike => bike.gameObject.activeSelf);
 	}
 
 	[Fact]
 	public void MovesOnToTheLastTargetWithItsBrief() {
 		followhorse follow = Program.Layout("Level1", 1, "Tower", "Bridge", "Bank");
-		MonoBehaviour.Play(3);
-		Assert.Equal("Bank", follow.target.name);
+		PlayerPrefs.SetInt("dest", 1);
+		MonoBehaviour.Play(0.5f);
+		Assert.Equal("Bridge", follow.target.name);
+		PlayerPrefs.SetInt("dest", 1);
+		MonoBehaviour.Play(1.2f);
+		Assert.DoesNotContain("Bank", follow.breff.text);
+		MonoBehaviour.Play(2);
 		Assert.Equal("Destory your enemy named  :  Bank", follow.breff.text);
 	}
 

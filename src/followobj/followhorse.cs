@@ -128,8 +128,9 @@ public GameObject [] fighter;
 			
 			}
 
-		if (targetsArray.Length - 1 > index) {
+		if (PlayerPrefs.GetInt("dest") == 1 && targetsArray.Length - 1 > index) {
 			index++;
+			PlayerPrefs.SetInt("dest",0);
 			target=targetsArray[index].transform;
 			
 		
@@ -138,6 +139,7 @@ public GameObject [] fighter;
 			count=-1;
 			breff.text = string.Empty;
 			
+			CancelInvoke();
 			InvokeRepeating("printBrief", 1, 0.02f);
 			
 		}
